@@ -1,0 +1,76 @@
+using System;
+using System.Windows.Forms;
+using ObnoVia;
+using Utils;
+using System.Security.Principal;
+
+namespace EasyClick_Lite
+{
+	static class Program
+	{
+		private static IAbstractFactory factory;
+
+		/// <summary>
+		/// The main entry point for the application.
+		/// </summary>
+		[STAThread]
+		static void Main()
+		{
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new SplashView());
+			
+            WindowsIdentity identity = WindowsIdentity.GetCurrent();
+            WindowsPrincipal principal = new WindowsPrincipal(identity);
+            bool administrative = principal.IsInRole(WindowsBuiltInRole.Administrator);
+
+            if (administrative)
+            {
+                int isUpdated = CheckUpdates();
+                if (isUpdated == 1)
+                    return;
+            }
+
+            CreateFactory();
+            RunApplication();
+		}
+
+        private static int CheckUpdates()
+        {
+            Updater updater = new Updater("http://downloads.example/version-info", "http://downloads.example/update-files");
+            bool exists = updater.ExistUpdate();
+
+            if (exists)
+            {
+                updater.UpdateFiles();
+                return 1;
+            }
+            else
+            {
+                updater.SuscribeUpdater(86400000);
+                return 0;
+            }  
+        }
+
+        private static void CreateFactory()
+        {
+            factory = new DuoFactory();
+        }
+        
+
+        private static void RunApplication()
+        {
+            ISystem system = factory.CreateSystem();
+            
+            int result = system.Start();
+
+            if (result == -1)
+                return;
+
+            Application.Run(new GettingStartedView(system));
+            Application.Run(new MainView(system));
+            
+            system.Dispose();
+        }
+	}
+}
