@@ -14,10 +14,18 @@ namespace EasyClick_Lite
 		/// The main entry point for the application.
 		/// </summary>
 		[STAThread]
-		static void Main()
+		static void Main(string[] args)
 		{
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+
+            // "/test" opens the tracker's API test window instead of the normal start.
+            if (Array.IndexOf(args, "/test") >= 0)
+            {
+                Application.Run(new Test_API());
+                return;
+            }
+
             Application.Run(new SplashView());
 			
             WindowsIdentity identity = WindowsIdentity.GetCurrent();

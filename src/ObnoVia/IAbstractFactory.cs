@@ -1,0 +1,7 @@
+namespace ObnoVia
+{
+    public interface IAbstractFactory
+    {
+        ISystem CreateSystem();
+    }
+}

@@ -1,0 +1,8 @@
+namespace ObnoVia
+{
+    public interface ISettingsManager
+    {
+        void LoadSettingsFromConfigFile(Settings settings);
+        void SaveSettingsInConfigFile(Settings settings);
+    }
+}

@@ -1,0 +1,9 @@
+namespace Utils
+{
+    public interface IMouseHook
+    {
+        event NativeMethods.MouseHookCallback MouseMove;
+        void SetHook();
+        void CleanHook();
+    }
+}
