@@ -31,11 +31,10 @@ namespace EasyClick_Lite.Tests {
         [Fact]
         public void StartFailsShowingTheStatusWhenThereIsNoCamera() {
             Environment.SetEnvironmentVariable("DUO_SAMPLES", "/nonexistent/samples.txt");
-            Func<string> message = CloseMessageBox();
             using (ISystem system = new DuoFactory().CreateSystem()) {
                 Assert.Equal(-1, system.Start());
             }
-            Assert.Equal("NO_CAMERA", message());
+            Assert.Equal("NO_CAMERA", MessageBoxText());
         }
 
         [Fact]
@@ -54,13 +53,13 @@ namespace EasyClick_Lite.Tests {
                 Assert.True(reader.Join(20000));
                 Assert.StartsWith("DuoAPI.setDwellConfiguration", line);
 
-                Func<string> message = CloseMessageBox();
                 using (ISystem system = new DuoFactory().CreateSystem()) {
                     Assert.Equal(-1, system.Start());
                 }
-                Assert.Equal(LanguageManager.LanguageString("St_error_api_in_use"), message());
+                Assert.Equal(LanguageManager.LanguageString("St_error_api_in_use"), MessageBoxText());
             } finally {
                 first.Kill();
+                first.WaitForExit();
             }
         }
     }

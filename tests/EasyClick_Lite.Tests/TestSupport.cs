@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Globalization;
 using System.IO;
@@ -19,14 +20,23 @@ namespace EasyClick_Lite.Tests {
     /// </summary>
     public abstract class UiTest : IDisposable {
 
+        private readonly List<System.Windows.Forms.Timer> answers = new List<System.Windows.Forms.Timer>();
+        private string messageBoxText;
+
         protected UiTest() {
             if (!(SynchronizationContext.Current is WindowsFormsSynchronizationContext)) {
                 SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             }
             DuoAPI.setCalibrationParameters(0.05, 0.05);
+            // No test waits on a message box: the first one is closed and its text kept.
+            WhenShown<Form>(box => {
+                messageBoxText = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                box.Close();
+            }, f => f.GetType().Name == "MessageBoxForm");
         }
 
         public virtual void Dispose() {
+            answers.ForEach(timer => timer.Dispose());
             DuoAPI.stop();
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) {
                 f.Close();
@@ -76,26 +86,22 @@ namespace EasyClick_Lite.Tests {
         }
 
         /// <summary>Runs answer on the first form of type T that shows up while a modal loop runs.</summary>
-        protected static void WhenShown<T>(Action<T> answer, Func<T, bool> match = null) where T : Form {
+        protected void WhenShown<T>(Action<T> answer, Func<T, bool> match = null) where T : Form {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (sender, e) => {
                 T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (match == null || match(f)));
                 if (form != null) {
-                    timer.Dispose();
+                    timer.Stop();
                     answer(form);
                 }
             };
+            answers.Add(timer);
             timer.Start();
         }
 
-        /// <summary>Closes the next message box and hands back its text.</summary>
-        protected static Func<string> CloseMessageBox() {
-            string text = null;
-            WhenShown<Form>(box => {
-                text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
-                box.Close();
-            }, f => f.GetType().Name == "MessageBoxForm");
-            return () => text;
+        /// <summary>The text of the message box that was closed, if one was shown.</summary>
+        protected string MessageBoxText() {
+            return messageBoxText;
         }
 
         protected static string CaptureConsole(Action action) {
