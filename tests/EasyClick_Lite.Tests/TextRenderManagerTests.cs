@@ -11,8 +11,8 @@ namespace EasyClick_Lite.Tests {
             using (Form form = new Form()) {
                 Button[] buttons = {
                     new Button { Size = new Size(140, 104), Text = "" },
-                    new Button { Size = new Size(140, 104), Text = "Pause" },
-                    new Button { Size = new Size(140, 104), Text = "A much longer text" }
+                    new Button { Size = new Size(140, 104), Text = "A much longer text" },
+                    new Button { Size = new Size(140, 104), Text = "Pause" }
                 };
                 form.Controls.AddRange(buttons);
                 form.Show();
@@ -22,8 +22,8 @@ namespace EasyClick_Lite.Tests {
                 Assert.Single(buttons.Select(b => b.Font.Size).Distinct());
                 Assert.InRange(buttons[0].Font.Size, 2, 15);
                 using (Graphics g = form.CreateGraphics()) {
-                    Assert.True(g.MeasureString(buttons[2].Text, buttons[2].Font, 280).Width < 130);
-                    Assert.True(g.MeasureString(buttons[2].Text, new Font(buttons[2].Font.FontFamily, buttons[2].Font.Size + 1), 280).Width >= 130);
+                    Assert.True(g.MeasureString(buttons[1].Text, buttons[1].Font, 280).Width < 130);
+                    Assert.True(g.MeasureString(buttons[1].Text, new Font(buttons[1].Font.FontFamily, buttons[1].Font.Size + 1), 280).Width >= 130);
                 }
             }
         }
