@@ -242,17 +242,16 @@ namespace EasyClick_Lite {
         private void gkh_KeyUp(object sender, KeyEventArgs e) {
             if (e.KeyCode == Keys.RMenu) {
                 isAltGrPressed = false;
-                e.Handled = true;
             }
         }
 
         private void gkh_KeyDown(object sender, KeyEventArgs e) {
 
             // Branches are checked in order, so if two shortcuts share a key, only the first
-            // listed acts. Handled swallows the keystroke.
+            // listed acts. Handled swallows the keystroke; right Alt itself goes on to the other
+            // programs, where it types AltGr characters.
             if (e.KeyCode == Keys.RMenu) {
                 isAltGrPressed = true;
-                e.Handled = true;
             } else if (isAltGrPressed && e.KeyCode == ShortcutManager.GetShortcut(ShortcutManager.ShortcutKey.collapse)) {
                 this.InvokeOnClick(bt_trayIcon, EventArgs.Empty);
                 e.Handled = true;

@@ -45,7 +45,7 @@ namespace EasyClick_Lite
 
         private static int CheckUpdates()
         {
-            Updater updater = new Updater("http://downloads.example/version-info", "http://downloads.example/update-files");
+            Updater updater = new Updater("https://downloads.example/version-info", "https://downloads.example/update-files");
             bool exists = updater.ExistUpdate();
 
             if (exists)

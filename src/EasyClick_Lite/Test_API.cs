@@ -240,26 +240,35 @@ namespace EasyClick_Lite
         {
             if (InvokeRequired)
             {
-                BeginInvoke(
-                    new DuoAPI.IMAGE_CALLBACK(fun_imageCallback),
-                    new object[] { data, rows, cols, channels, timestamp });
+                // The buffer is only valid during this call, so its pixels are copied and the copy
+                // is what the UI thread shows.
+                byte[] pixels = new byte[channels * cols * rows];
+                Marshal.Copy(data, pixels, 0, pixels.Length);
+                BeginInvoke((MethodInvoker)(() =>
+                {
+                    GCHandle pinned = GCHandle.Alloc(pixels, GCHandleType.Pinned);
+                    fun_imageCallback(pinned.AddrOfPinnedObject(), rows, cols, channels, timestamp);
+                    pinned.Free();
+                }));
             }
             else
             {
                 // The previous frame is disposed before being replaced, so only one camera bitmap
                 // is held at a time.
                 if (imageCamera != null) { imageCamera.Dispose(); }
-                // The bitmap uses the given buffer as its pixels, so the buffer must stay valid
-                // while the image is shown. Stride is channels times cols, e.g. 640 bytes for a
-                // 640-wide single-channel frame, and GDI+ requires it to be a multiple of 4.
-                imageCamera = new Bitmap(cols, rows, channels * cols, PixelFormat.Format8bppIndexed, data);
-                ColorPalette pal = imageCamera.Palette;
+                // The frame bitmap uses the given buffer as its pixels, so the shown image is a copy
+                // of it that outlives the buffer. Stride is channels times cols, e.g. 640 bytes for
+                // a 640-wide single-channel frame, and GDI+ requires it to be a multiple of 4.
+                Bitmap frame = new Bitmap(cols, rows, channels * cols, PixelFormat.Format8bppIndexed, data);
+                ColorPalette pal = frame.Palette;
                 // Entry j becomes gray level j, so each byte shows as its own brightness.
                 for (int j = 0; j <= 255; j++)
                 {
                     pal.Entries[j] = Color.FromArgb(j, j, j);
                 }
-                imageCamera.Palette = pal;
+                frame.Palette = pal;
+                imageCamera = new Bitmap(frame);
+                frame.Dispose();
                 pbCamera.Image = imageCamera;
             }
         }

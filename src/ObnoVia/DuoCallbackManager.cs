@@ -52,7 +52,13 @@ namespace ObnoVia
             }
         }
 
-        public DuoCallbackManager.Data LastData { get; private set; }
+        private readonly object lastDataLock = new object();
+        private DuoCallbackManager.Data lastData;
+
+        /// <summary>
+        /// Read and replaced under a lock, so no reader sees a sample half written.
+        /// </summary>
+        public DuoCallbackManager.Data LastData { get { lock (lastDataLock) return lastData; } private set { lock (lastDataLock) lastData = value; } }
 
         public struct CalibrationResultsPoints
         {
@@ -133,21 +139,18 @@ namespace ObnoVia
           float rightEyeSize,
           float distanceFactor)
         {
-            // The work moves off the native callback thread. LastData is a struct property that is
-            // replaced whole, and handlers then run on this new thread.
+            // LastData is replaced whole on the native callback thread, in the order the samples
+            // come, and the handlers then run on a new thread.
+            LastData = new Data(detectedL, detectedR,
+                            new PointF(Screen.PrimaryScreen.Bounds.Width * pogX / screenWidth, Screen.PrimaryScreen.Bounds.Height * pogY / screenHeight),
+                            new PointF(Screen.PrimaryScreen.Bounds.Width * pogRawX / screenWidth, Screen.PrimaryScreen.Bounds.Height * pogRawY / screenHeight),
+                            new PointF(leftEyeX, leftEyeY),
+                            new PointF(rightEyeX, rightEyeY),
+                            distanceFactor);
+
             new Thread(() =>
             {
-                LastData = new Data(detectedL, detectedR,
-                                new PointF(Screen.PrimaryScreen.Bounds.Width * pogX / screenWidth, Screen.PrimaryScreen.Bounds.Height * pogY / screenHeight),
-                                new PointF(Screen.PrimaryScreen.Bounds.Width * pogRawX / screenWidth, Screen.PrimaryScreen.Bounds.Height * pogRawY / screenHeight),
-                                new PointF(leftEyeX, leftEyeY),
-                                new PointF(rightEyeX, rightEyeY),
-                                distanceFactor);
-
-                if(NewDataEvent != null)
-                {
-                    NewDataEvent();
-                }
+                NewDataEvent?.Invoke();
             }).Start();
         }
 
@@ -183,20 +186,14 @@ namespace ObnoVia
 
             LastCalibrationResultsPoints = new CalibrationResultsPoints(nPoints, leftErrorsPx, rightErrorsPx, combinedErrorsPx);
 
-            if(NewCalibrationResultsPointsEvent != null)
-            {
-                NewCalibrationResultsPointsEvent();
-            }
+            NewCalibrationResultsPointsEvent?.Invoke();
         }
 
         public void fun_calibrationCancelledCallback()
         {
             // The earlier result points are kept; only this flag marks them as stale.
             IsLastCalibrationCancelled = true;
-            if(CalibrationCancelledEvent != null)
-            {
-                CalibrationCancelledEvent();
-            }
+            CalibrationCancelledEvent?.Invoke();
         }
 
         public void fun_dwellCallback(
@@ -208,13 +205,10 @@ namespace ObnoVia
         {
             new Thread(() =>
             {
-                if(DwellEvent != null)
-                {
-                    DwellEvent(
-                        new Point(
-                            Screen.PrimaryScreen.Bounds.Width * pointX / screenWidth,
-                            Screen.PrimaryScreen.Bounds.Height * pointY / screenHeight));
-                }
+                DwellEvent?.Invoke(
+                    new Point(
+                        Screen.PrimaryScreen.Bounds.Width * pointX / screenWidth,
+                        Screen.PrimaryScreen.Bounds.Height * pointY / screenHeight));
             }).Start();
         }
 
@@ -227,13 +221,10 @@ namespace ObnoVia
         {
             new Thread(() =>
             {
-                if(BlinkEvent != null)
-                {
-                    BlinkEvent(
+                BlinkEvent?.Invoke(
                     new Point(
                         Screen.PrimaryScreen.Bounds.Width * pointX / screenWidth,
                         Screen.PrimaryScreen.Bounds.Height * pointY / screenHeight));
-                }
             }).Start();
         }
         #endregion

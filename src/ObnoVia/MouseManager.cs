@@ -130,6 +130,9 @@ namespace ObnoVia
             isPhysicalMouseInterruption = true;
             if (interruptionTimer != null)
             {
+                // Start alone leaves a running timer as it is, so it is stopped first to count the
+                // interval again from this move.
+                interruptionTimer.Stop();
                 interruptionTimer.Start();
             }
         }

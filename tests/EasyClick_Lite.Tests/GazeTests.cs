@@ -26,6 +26,32 @@ namespace EasyClick_Lite.Tests {
         }
 
         [Fact]
+        public void SamplesInQuickSuccessionNeverShowOlderOrMixedData() {
+            using (ISystem system = new DuoFactory().CreateSystem()) {
+                DuoCallbackManager callbacks = (DuoCallbackManager)system.CallbackManager();
+                Rectangle screen = Screen.PrimaryScreen.Bounds;
+                object order = new object();
+                int handled = 0;
+                float newest = 0;
+                bool wrong = false;
+                callbacks.NewDataEvent += () => {
+                    lock (order) {
+                        DuoCallbackManager.Data data = callbacks.LastData;
+                        wrong |= data.pogRaw.X < newest || data.leftEye.X != data.pogRaw.X;
+                        newest = data.pogRaw.X;
+                        handled++;
+                    }
+                };
+                for (int x = 1; x <= 3000; x++) {
+                    callbacks.fun_dataCallback(x, x, 200, x, 200, screen.Width, screen.Height, true, true, screen.Width, screen.Height, x, .5f, .02f, .7f, .5f, .02f, 0);
+                }
+                PumpUntil(() => { lock (order) return handled == 3000; });
+                Assert.False(wrong);
+                Assert.Equal(3000, callbacks.LastData.pogRaw.X);
+            }
+        }
+
+        [Fact]
         public void SmoothingChoosesTheSmoothedPointOverTheRawOne() {
             DuoAPI.setSmoothValue(3);
             try {
@@ -45,7 +71,7 @@ namespace EasyClick_Lite.Tests {
 
         [Fact]
         public void APhysicalMouseMovePausesGazeForTwoSeconds() {
-            UseSamples(Repeat(120, Sample(600, 400)));
+            UseSamples(Repeat(150, Sample(600, 400)));
             using (ISystem system = new DuoFactory().CreateSystem()) {
                 system.MouseManager().StartMouseHook();
                 Pump(100);
@@ -56,6 +82,10 @@ namespace EasyClick_Lite.Tests {
                 Assert.Equal(1, system.Start());
                 Pump(1000);
                 Assert.Equal(new Point(50, 50), Cursor.Position);
+                // Each move counts the two seconds again.
+                Cursor.Position = new Point(60, 60);
+                Pump(1300);
+                Assert.Equal(new Point(60, 60), Cursor.Position);
                 PumpUntil(() => Cursor.Position == new Point(600, 400), 3000);
             }
         }

@@ -1,6 +1,9 @@
+using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using ObnoVia;
 using Utils;
@@ -125,6 +128,16 @@ namespace EasyClick_Lite.Tests {
             Xdotool("keyup ISO_Level3_Shift");
             PumpUntil(() => panel.Controls.Count == 1);
             Assert.True(pause.Checked);
+
+            // Right Alt itself goes on to the other programs, where it types AltGr characters.
+            globalKeyboardHook hook = (globalKeyboardHook)typeof(MainView).GetField("gkh", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(bar);
+            MethodInfo hookProc = typeof(globalKeyboardHook).GetMethod("HookProc", BindingFlags.NonPublic | BindingFlags.Instance);
+            IntPtr key = Marshal.AllocHGlobal(24);
+            Marshal.WriteInt32(key, (int)Keys.RMenu);
+            foreach (int message in new[] { NativeMethods.WM_SYSKEYDOWN, NativeMethods.WM_SYSKEYUP }) {
+                Assert.NotEqual((IntPtr)1, (IntPtr)hookProc.Invoke(hook, new object[] { 0, (IntPtr)message, key }));
+            }
+            Marshal.FreeHGlobal(key);
         }
 
         [Fact]

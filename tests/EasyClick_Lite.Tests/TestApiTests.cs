@@ -1,5 +1,8 @@
 using System;
+using System.Drawing;
+using System.Linq;
 using System.Runtime.InteropServices;
+using System.Threading;
 using System.Windows.Forms;
 using ObnoVia;
 using Xunit;
@@ -70,6 +73,18 @@ namespace EasyClick_Lite.Tests {
             IntPtr frame = Marshal.AllocHGlobal(160 * 120);
             window.fun_imageCallback(frame, 120, 160, 1, 0);
             Assert.Equal(new System.Drawing.Size(160, 120), Find<PictureBox>(window, "pbCamera").Image.Size);
+
+            // A frame from the tracker's thread shows as it was sent, though the tracker reuses its
+            // buffer as soon as the call returns.
+            PictureBox camera = Find<PictureBox>(window, "pbCamera");
+            Image shown = camera.Image;
+            Marshal.Copy(Enumerable.Repeat((byte)255, 160 * 120).ToArray(), 0, frame, 160 * 120);
+            Thread tracker = new Thread(() => window.fun_imageCallback(frame, 120, 160, 1, 33));
+            tracker.Start();
+            tracker.Join();
+            Marshal.Copy(new byte[160 * 120], 0, frame, 160 * 120);
+            PumpUntil(() => camera.Image != shown);
+            Assert.Equal(255, ((Bitmap)camera.Image).GetPixel(80, 60).R);
 
             window.fun_calibrationTargetCallback(640, 512, 1280, 1024, true);
             Assert.Equal("x: 640\r\ny: 512\r\nfixated: True", Find<TextBox>(window, "tbCalibTarget").Text);
