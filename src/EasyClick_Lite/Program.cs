@@ -73,7 +73,10 @@ namespace EasyClick_Lite
             int result = system.Start();
 
             if (result == -1)
+            {
+                system.Dispose();
                 return;
+            }
 
             Application.Run(new GettingStartedView(system));
             Application.Run(new MainView(system));

@@ -214,7 +214,7 @@ namespace EasyClick_Lite
 
                 gTarget.Clear(Color.White);
                 // The -5 offsets centre the 10-px dot on the target.
-                gTarget.FillEllipse(Brushes.Gray, new Rectangle((int)(pointX / screenWidth * this.pbPOG.Size.Width) - 5, (int)(pointY / screenHeight * this.pbPOG.Size.Height) - 5, 10, 10));
+                gTarget.FillEllipse(Brushes.Gray, new Rectangle((int)(pointX / screenWidth * this.pbTarget.Size.Width) - 5, (int)(pointY / screenHeight * this.pbTarget.Size.Height) - 5, 10, 10));
                 pbTarget.Image = (Image)DrawAreaTarget;
             }
         }
@@ -357,8 +357,8 @@ namespace EasyClick_Lite
 
                         DuoAPI.setCalibrationPointErrorCallback(calibrationPointErrorCallback);
 
-                        // Start always sets CONTROL_ANY, whatever the combo box shows.
-                        DuoAPI.setUserEyeControlMode(DuoAPI.CONTROLLING_EYE.CONTROL_ANY);
+                        // Start sets the eye control mode that the combo box shows.
+                        DuoAPI.setUserEyeControlMode((DuoAPI.CONTROLLING_EYE)cbEyeControl.SelectedIndex);
 
                         DuoAPI.setImageCallback(imageCallback);
 

@@ -65,6 +65,7 @@ namespace ObnoVia
                         {
                             // The marker is green when distanceFactor is within -0.4..0.4 (both
                             // ends included), and red otherwise.
+                            colorBrush.Dispose();
                             colorBrush = positioningRange.IsInRange(d.LastData.distanceFactor) ? new SolidBrush(GoodPositionColor) : new SolidBrush(BadPositionColor);
                         }
 
@@ -82,6 +83,7 @@ namespace ObnoVia
                         }
                         // Assigning the bitmap after drawing shows the finished frame in one step.
                         PictureBox.Image = DrawArea;
+                        colorBrush.Dispose();
                     }));
                 }
                 catch (Exception e)
@@ -161,11 +163,11 @@ namespace ObnoVia
                         {
                             Ghapics.Clear(this.DrawingBackColor);
 
-                            Ghapics.FillEllipse(new SolidBrush(ColorLevelError(CalculatePercentage(points[0]))), rect[0]);
-                            Ghapics.FillEllipse(new SolidBrush(ColorLevelError(CalculatePercentage(points[1]))), rect[1]);
-                            Ghapics.FillEllipse(new SolidBrush(ColorLevelError(CalculatePercentage(points[2]))), rect[2]);
-                            Ghapics.FillEllipse(new SolidBrush(ColorLevelError(CalculatePercentage(points[3]))), rect[3]);
-                            Ghapics.FillEllipse(new SolidBrush(ColorLevelError(CalculatePercentage(points[4]))), rect[4]);
+                            using (SolidBrush brush = new SolidBrush(ColorLevelError(CalculatePercentage(points[0])))) Ghapics.FillEllipse(brush, rect[0]);
+                            using (SolidBrush brush = new SolidBrush(ColorLevelError(CalculatePercentage(points[1])))) Ghapics.FillEllipse(brush, rect[1]);
+                            using (SolidBrush brush = new SolidBrush(ColorLevelError(CalculatePercentage(points[2])))) Ghapics.FillEllipse(brush, rect[2]);
+                            using (SolidBrush brush = new SolidBrush(ColorLevelError(CalculatePercentage(points[3])))) Ghapics.FillEllipse(brush, rect[3]);
+                            using (SolidBrush brush = new SolidBrush(ColorLevelError(CalculatePercentage(points[4])))) Ghapics.FillEllipse(brush, rect[4]);
 
                             // The image is assigned before the text is drawn. The text goes into
                             // the same bitmap, so it still shows.
@@ -182,6 +184,8 @@ namespace ObnoVia
                     catch (Exception e)
                     { }
                 }
+                font.Dispose();
+                stringFormat.Dispose();
 
             }
 

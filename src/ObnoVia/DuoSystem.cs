@@ -86,13 +86,13 @@ namespace ObnoVia
                 {
                     DuoAPI.startCalibration(calibrationTargets);
                 }
-                // Blocks until the device reports that calibration has ended. Errors are
-                // swallowed, so callers get no failure signal.
+                // Blocks until the device reports that calibration has ended.
                 DuoAPI.waitForCalibrationToEnd(1);
             }
             catch (Exception)
             {
-                
+                // A failed run counts as cancelled, so its result is not taken for a calibration.
+                DuoCallbackManager().fun_calibrationCancelledCallback();
             }
         }
 
@@ -105,7 +105,7 @@ namespace ObnoVia
             }
             catch (Exception)
             {
-                
+                DuoCallbackManager().fun_calibrationCancelledCallback();
             }
         }
 
@@ -166,6 +166,8 @@ namespace ObnoVia
                 }
                 callbackManager.NewDataEvent -= Callbacks_NewDataEvent;
                 callbackManager.DwellEvent -= Callbacks_DwellEvent;
+                callbackManager.BlinkEvent -= Callbacks_BlinkEvent;
+                settings.valueChangedEvent -= SetupApiParameters;
                 //Remove refences from internal classes
                 callbackManager = null;
                 mouseManager.Dispose();

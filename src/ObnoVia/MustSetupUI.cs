@@ -36,6 +36,8 @@ namespace ObnoVia
             PictureBox.BackColor = this.DrawingBackColor;
 
             //Configuramos el Bitmap y Graphics del dibujo en el picture Box
+            this.Ghapics?.Dispose();
+            this.DrawArea?.Dispose();
             this.DrawArea = new Bitmap(PictureBox.Size.Width, PictureBox.Size.Height);
             this.Ghapics = Graphics.FromImage(DrawArea);
             this.Ghapics.SmoothingMode = SmoothingMode.HighQuality;
@@ -57,6 +59,8 @@ namespace ObnoVia
             PictureBox.BackColor = this.DrawingBackColor;
 
             //Configuramos el Bitmap y Graphics del dibujo en el picture Box
+            this.Ghapics?.Dispose();
+            this.DrawArea?.Dispose();
             this.DrawArea = new Bitmap(PictureBox.Size.Width, PictureBox.Size.Height);
             this.Ghapics = Graphics.FromImage(DrawArea);
             this.Ghapics.SmoothingMode = SmoothingMode.HighQuality;
