@@ -199,7 +199,7 @@ namespace EasyClick_Lite {
         private void bt_trayIcon_Click(object sender, EventArgs e) {
 
             if (collapsed) {
-                Expadand_UI();
+                Expand_UI();
             } else {
                 Collapse_UI();
             }
@@ -226,7 +226,7 @@ namespace EasyClick_Lite {
             this.toolTip1.SetToolTip(bt_trayIcon, (LanguageManager.LanguageString("St_expand") + "\n(Alt Gr + " + ShortcutManager.GetShortcut(ShortcutManager.ShortcutKey.collapse) + ")"));
         }
 
-        private void Expadand_UI() {
+        private void Expand_UI() {
             collapsed = false;
 
             // The buttons are re-added in their stored order after bt_trayIcon, which restores the

@@ -55,7 +55,7 @@ namespace EasyClick_Lite
             }
             else
             {
-                updater.SuscribeUpdater(86400000);
+                updater.SubscribeUpdater(86400000);
                 return 0;
             }  
         }

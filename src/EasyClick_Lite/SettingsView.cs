@@ -32,8 +32,8 @@ namespace EasyClick_Lite {
             this.nud_blinkTime.Value = (decimal)mouse.BlinkTime;
 
             // Smoothing is offered only where the mouse manager has it.
-            this.cb_smoothing.Visible = trackingSystem.MouseManager().IsSmothingAvailable;
-            this.cb_smoothing.Checked = trackingSystem.MouseManager().IsSmothingEnabled;
+            this.cb_smoothing.Visible = trackingSystem.MouseManager().IsSmoothingAvailable;
+            this.cb_smoothing.Checked = trackingSystem.MouseManager().IsSmoothingEnabled;
         }
 
         /// <summary>
@@ -47,7 +47,7 @@ namespace EasyClick_Lite {
             settings.Mouse.DwellTime = (double)this.nud_dwellTime.Value;
             settings.Mouse.BlinkTime = (double)this.nud_blinkTime.Value;
 
-            trackingSystem.MouseManager().SetSmoothing(this.cb_smoothing.Checked, trackingSystem.MouseManager().SmothingValue);
+            trackingSystem.MouseManager().SetSmoothing(this.cb_smoothing.Checked, trackingSystem.MouseManager().SmoothingValue);
 
             settings.NotifyChanges();
         }

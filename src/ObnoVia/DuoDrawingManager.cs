@@ -44,16 +44,16 @@ namespace ObnoVia
         /// <param name="trackingSystem">El sistema cuyo gestor de callbacks contiene la informacion del dispositivo.</param>
         public void DrawPositioning(ISystem trackingSystem)
         {
-            // The drawing assumes the Duo callback manager; any other manager makes d null here.
-            DuoCallbackManager d = trackingSystem.CallbackManager() as DuoCallbackManager;
+            // The drawing assumes the Duo callback manager; any other manager makes this null.
+            DuoCallbackManager deviceDataManager = trackingSystem.CallbackManager() as DuoCallbackManager;
 
-            if (d.LastData.detectedL || d.LastData.detectedR)
+            if (deviceDataManager.LastData.detectedL || deviceDataManager.LastData.detectedR)
             {
                 try
                 {
                     Control.Invoke((MethodInvoker)(() =>
                     {
-                        Ghapics.Clear(this.DrawingBackColor);
+                        Graphics.Clear(this.DrawingBackColor);
 
                         // Each eye marker is 10% of the picture box in each direction; a 200x150
                         // box gives 20x15 markers.
@@ -61,25 +61,25 @@ namespace ObnoVia
                         Size pointSize = new Size((int)(wRatio * PictureBox.Size.Width), (int)(wRatio * PictureBox.Size.Height));
 
                         SolidBrush colorBrush = new SolidBrush(System.Drawing.Color.Gray);
-                        if (d.LastData.detectedL || d.LastData.detectedR)
+                        if (deviceDataManager.LastData.detectedL || deviceDataManager.LastData.detectedR)
                         {
                             // The marker is green when distanceFactor is within -0.4..0.4 (both
                             // ends included), and red otherwise.
                             colorBrush.Dispose();
-                            colorBrush = positioningRange.IsInRange(d.LastData.distanceFactor) ? new SolidBrush(GoodPositionColor) : new SolidBrush(BadPositionColor);
+                            colorBrush = positioningRange.IsInRange(deviceDataManager.LastData.distanceFactor) ? new SolidBrush(GoodPositionColor) : new SolidBrush(BadPositionColor);
                         }
 
-                        if (d.LastData.detectedL)
+                        if (deviceDataManager.LastData.detectedL)
                         {
                             // Eye coordinates are fractions of the box and are centred on the
                             // marker. With X=0.5 in a 200-wide box and a 20-wide marker, the left
                             // edge is 90.
-                            Ghapics.FillEllipse(colorBrush, new Rectangle(new Point((int)(d.LastData.leftEye.X * PictureBox.Size.Width) - pointSize.Width / 2, (int)(d.LastData.leftEye.Y * PictureBox.Size.Height) - pointSize.Height / 2), pointSize));
+                            Graphics.FillEllipse(colorBrush, new Rectangle(new Point((int)(deviceDataManager.LastData.leftEye.X * PictureBox.Size.Width) - pointSize.Width / 2, (int)(deviceDataManager.LastData.leftEye.Y * PictureBox.Size.Height) - pointSize.Height / 2), pointSize));
                         }
 
-                        if (d.LastData.detectedR)
+                        if (deviceDataManager.LastData.detectedR)
                         {
-                            Ghapics.FillEllipse(colorBrush, new Rectangle(new Point((int)(d.LastData.rightEye.X * PictureBox.Size.Width) - pointSize.Width / 2, (int)(d.LastData.rightEye.Y * PictureBox.Size.Height) - pointSize.Height / 2), pointSize));
+                            Graphics.FillEllipse(colorBrush, new Rectangle(new Point((int)(deviceDataManager.LastData.rightEye.X * PictureBox.Size.Width) - pointSize.Width / 2, (int)(deviceDataManager.LastData.rightEye.Y * PictureBox.Size.Height) - pointSize.Height / 2), pointSize));
                         }
                         // Assigning the bitmap after drawing shows the finished frame in one step.
                         PictureBox.Image = DrawArea;
@@ -161,24 +161,24 @@ namespace ObnoVia
                     {
                         Control.Invoke((MethodInvoker)(() =>
                         {
-                            Ghapics.Clear(this.DrawingBackColor);
+                            Graphics.Clear(this.DrawingBackColor);
 
-                            using (SolidBrush brush = new SolidBrush(ColorLevelError(CalculatePercentage(points[0])))) Ghapics.FillEllipse(brush, rect[0]);
-                            using (SolidBrush brush = new SolidBrush(ColorLevelError(CalculatePercentage(points[1])))) Ghapics.FillEllipse(brush, rect[1]);
-                            using (SolidBrush brush = new SolidBrush(ColorLevelError(CalculatePercentage(points[2])))) Ghapics.FillEllipse(brush, rect[2]);
-                            using (SolidBrush brush = new SolidBrush(ColorLevelError(CalculatePercentage(points[3])))) Ghapics.FillEllipse(brush, rect[3]);
-                            using (SolidBrush brush = new SolidBrush(ColorLevelError(CalculatePercentage(points[4])))) Ghapics.FillEllipse(brush, rect[4]);
+                            using (SolidBrush brush = new SolidBrush(ColorLevelError(CalculatePercentage(points[0])))) Graphics.FillEllipse(brush, rect[0]);
+                            using (SolidBrush brush = new SolidBrush(ColorLevelError(CalculatePercentage(points[1])))) Graphics.FillEllipse(brush, rect[1]);
+                            using (SolidBrush brush = new SolidBrush(ColorLevelError(CalculatePercentage(points[2])))) Graphics.FillEllipse(brush, rect[2]);
+                            using (SolidBrush brush = new SolidBrush(ColorLevelError(CalculatePercentage(points[3])))) Graphics.FillEllipse(brush, rect[3]);
+                            using (SolidBrush brush = new SolidBrush(ColorLevelError(CalculatePercentage(points[4])))) Graphics.FillEllipse(brush, rect[4]);
 
                             // The image is assigned before the text is drawn. The text goes into
                             // the same bitmap, so it still shows.
                             PictureBox.Image = DrawArea;
 
                             // Texto de los porcetanjes
-                            Ghapics.DrawString(CalculatePercentage(points[0]).ToString(), font, Brushes.White, rect[0], stringFormat);
-                            Ghapics.DrawString(CalculatePercentage(points[1]).ToString(), font, Brushes.White, rect[1], stringFormat);
-                            Ghapics.DrawString(CalculatePercentage(points[2]).ToString(), font, Brushes.White, rect[2], stringFormat);
-                            Ghapics.DrawString(CalculatePercentage(points[3]).ToString(), font, Brushes.White, rect[3], stringFormat);
-                            Ghapics.DrawString(CalculatePercentage(points[4]).ToString(), font, Brushes.White, rect[4], stringFormat);
+                            Graphics.DrawString(CalculatePercentage(points[0]).ToString(), font, Brushes.White, rect[0], stringFormat);
+                            Graphics.DrawString(CalculatePercentage(points[1]).ToString(), font, Brushes.White, rect[1], stringFormat);
+                            Graphics.DrawString(CalculatePercentage(points[2]).ToString(), font, Brushes.White, rect[2], stringFormat);
+                            Graphics.DrawString(CalculatePercentage(points[3]).ToString(), font, Brushes.White, rect[3], stringFormat);
+                            Graphics.DrawString(CalculatePercentage(points[4]).ToString(), font, Brushes.White, rect[4], stringFormat);
                         }));
                     }
                     catch (Exception e)
@@ -269,9 +269,9 @@ namespace ObnoVia
         internal static int ConvertBetweenRanges(int originalStart, int originalEnd, int newStart, int newEnd, double value)
         {
             // Realiza el mapeo entre los valores del rango original y el rango destino
-            double dificulty = (double)(newEnd - newStart) / (originalEnd - originalStart);
+            double ratio = (double)(newEnd - newStart) / (originalEnd - originalStart);
             // The result is truncated toward zero, so 50.8 becomes 50.
-            return (int)(newStart + (value - originalStart) * dificulty);
+            return (int)(newStart + (value - originalStart) * ratio);
         }
 
         /// <summary>

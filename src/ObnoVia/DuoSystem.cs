@@ -213,7 +213,7 @@ namespace ObnoVia
             if (!DuoCallbackManager().LastData.detectedL && !DuoCallbackManager().LastData.detectedR)
                 return;
             
-            PointF p = mouseManager.IsSmothingEnabled ? new PointF(DuoCallbackManager().LastData.pog.X, DuoCallbackManager().LastData.pog.Y) : 
+            PointF p = mouseManager.IsSmoothingEnabled ? new PointF(DuoCallbackManager().LastData.pog.X, DuoCallbackManager().LastData.pog.Y) : 
                 new PointF(DuoCallbackManager().LastData.pogRaw.X, DuoCallbackManager().LastData.pogRaw.Y);
 
             // The casts truncate toward zero, e.g. 812.9 becomes 812.
@@ -230,7 +230,7 @@ namespace ObnoVia
             // ClickMode selects a single trigger, so a dwell and a blink never both click.
             if (settings.Mouse.ClickMode != Settings.Click.dwell)
                 return;
-            mouseManager.Clic(p);
+            mouseManager.Click(p);
         }
 
         private void Callbacks_BlinkEvent(Point p)
@@ -242,7 +242,7 @@ namespace ObnoVia
                 return;
             if (settings.Mouse.ClickMode != Settings.Click.blink)
                 return;
-            mouseManager.Clic(p);
+            mouseManager.Click(p);
         }
     }
 }

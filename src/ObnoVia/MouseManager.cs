@@ -21,17 +21,17 @@ namespace ObnoVia
         /// pauses for the timer interval.
         /// </summary>
         bool isPhysicalMouseInterruption;
-        public bool IsSmothingAvailable { get; private set; }
-        public bool IsSmothingEnabled { get; set; }
-        public int SmothingValue { get; set; }
+        public bool IsSmoothingAvailable { get; private set; }
+        public bool IsSmoothingEnabled { get; set; }
+        public int SmoothingValue { get; set; }
 
-        public MouseManager(IMouseInput mouseInput, IMouseHook mouseHook, bool smoothingAvailable = true, bool enableSmothing = true, int smothing = 1)
+        public MouseManager(IMouseInput mouseInput, IMouseHook mouseHook, bool smoothingAvailable = true, bool enableSmoothing = true, int smoothing = 1)
         {
             this.mouseInput = mouseInput;
             this.mouseHook = mouseHook;
-            IsSmothingAvailable = smoothingAvailable;
-            IsSmothingEnabled = enableSmothing;
-            SmothingValue = smothing;
+            IsSmoothingAvailable = smoothingAvailable;
+            IsSmoothingEnabled = enableSmoothing;
+            SmoothingValue = smoothing;
 
             isPhysicalMouseInterruption = false;
             interruptionTimer = new System.Timers.Timer();
@@ -85,7 +85,7 @@ namespace ObnoVia
         /// The point is used only for the bounds and pause checks; the click lands wherever the
         /// pointer already is.
         /// </summary>
-        public void Clic(Point point)
+        public void Click(Point point)
         {
             if (!Screen.PrimaryScreen.Bounds.Contains(point))
             {
@@ -102,8 +102,8 @@ namespace ObnoVia
 
         public void SetSmoothing(bool enabled, int value)
         {
-            IsSmothingEnabled = enabled;
-            SmothingValue = value;
+            IsSmoothingEnabled = enabled;
+            SmoothingValue = value;
         }
 
         /// <summary>

@@ -7,7 +7,7 @@ namespace ObnoVia
 {
     /// <summary>
     /// Base class that holds the shared drawing state. One of the set-up methods must run before
-    /// any drawing or ACleanUI, because they dereference Control and Ghapics.
+    /// any drawing or ACleanUI, because they dereference Control and Graphics.
     /// </summary>
     public abstract class MustSetupUI
     {
@@ -15,7 +15,7 @@ namespace ObnoVia
         public Color GoodPositionColor;
         public Color BadPositionColor ;
         public Bitmap DrawArea ;
-        public Graphics Ghapics ;
+        public Graphics Graphics ;
         public Control Control;
         public PictureBox PictureBox;
         public Label Info;
@@ -36,11 +36,11 @@ namespace ObnoVia
             PictureBox.BackColor = this.DrawingBackColor;
 
             //Configuramos el Bitmap y Graphics del dibujo en el picture Box
-            this.Ghapics?.Dispose();
+            this.Graphics?.Dispose();
             this.DrawArea?.Dispose();
             this.DrawArea = new Bitmap(PictureBox.Size.Width, PictureBox.Size.Height);
-            this.Ghapics = Graphics.FromImage(DrawArea);
-            this.Ghapics.SmoothingMode = SmoothingMode.HighQuality;
+            this.Graphics = Graphics.FromImage(DrawArea);
+            this.Graphics.SmoothingMode = SmoothingMode.HighQuality;
         }
         public void ASetUpCalibrationDrawingArea(Control control, PictureBox pictureBox, Label l)
         {
@@ -59,11 +59,11 @@ namespace ObnoVia
             PictureBox.BackColor = this.DrawingBackColor;
 
             //Configuramos el Bitmap y Graphics del dibujo en el picture Box
-            this.Ghapics?.Dispose();
+            this.Graphics?.Dispose();
             this.DrawArea?.Dispose();
             this.DrawArea = new Bitmap(PictureBox.Size.Width, PictureBox.Size.Height);
-            this.Ghapics = Graphics.FromImage(DrawArea);
-            this.Ghapics.SmoothingMode = SmoothingMode.HighQuality;
+            this.Graphics = Graphics.FromImage(DrawArea);
+            this.Graphics.SmoothingMode = SmoothingMode.HighQuality;
         }
 
         /// <summary>
@@ -76,7 +76,7 @@ namespace ObnoVia
             {
                 Control.Invoke((MethodInvoker)(() => 
                 {
-                    Ghapics?.Clear(this.DrawingBackColor);
+                    Graphics?.Clear(this.DrawingBackColor);
                 }));
             } catch(Exception e) { }
 

@@ -67,7 +67,7 @@ namespace Utils
         /// <summary>
         /// Repeats the check every interval milliseconds and installs an update when there is one.
         /// </summary>
-        public void SuscribeUpdater(double interval)
+        public void SubscribeUpdater(double interval)
         {
             updateTimer = new System.Timers.Timer(interval);
             updateTimer.Elapsed += (sender, e) =>

@@ -168,7 +168,7 @@ namespace EasyClick_Lite.Tests {
                 string output = CaptureConsole(() => Control<Button>("bt_settings").PerformClick());
                 Assert.Contains("DuoAPI.setDwellConfiguration(25, 1500, False)", output);
                 Assert.Equal(Settings.Click.blink, system.GetSettings().Mouse.ClickMode);
-                Assert.False(system.MouseManager().IsSmothingEnabled);
+                Assert.False(system.MouseManager().IsSmoothingEnabled);
 
                 WhenShown<SettingsView>(view => {
                     Find<NumericUpDown>(view, "nud_dwellTime").Value = 3000;

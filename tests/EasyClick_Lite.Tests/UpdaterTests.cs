@@ -84,7 +84,7 @@ namespace EasyClick_Lite.Tests {
         [Fact]
         public void TheSubscribedCheckInstallsAnUpdateWhenOneIsAnnounced() {
             versionInfo = "99.0.0.0";
-            NewUpdater().SuscribeUpdater(1500);
+            NewUpdater().SubscribeUpdater(1500);
             for (int i = 0; i < 100 && !File.Exists(probe); i++) {
                 Thread.Sleep(100);
             }
