@@ -167,7 +167,7 @@ namespace EasyClick_Lite {
         private void bt_settings_Click(object sender, EventArgs e) {
             // Tracking is forced into pause while the dialog is open, and the user's earlier pause
             // state is restored afterwards.
-            Boolean? wasPaused = bt_pause.Checked;
+            Boolean wasPaused = bt_pause.Checked;
             bt_pause.Checked = true;
             trackingSystem.EnableMouseMove(!bt_pause.Checked);
 
@@ -178,7 +178,7 @@ namespace EasyClick_Lite {
             }
             this.Enabled = true;
 
-            bt_pause.Checked = (Boolean)wasPaused;
+            bt_pause.Checked = wasPaused;
             trackingSystem.EnableMouseMove(!bt_pause.Checked);
         }
 

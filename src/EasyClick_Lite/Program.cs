@@ -34,8 +34,7 @@ namespace EasyClick_Lite
 
             if (administrative)
             {
-                int isUpdated = CheckUpdates();
-                if (isUpdated == 1)
+                if (CheckUpdates() == 1)
                     return;
             }
 
@@ -46,9 +45,7 @@ namespace EasyClick_Lite
         private static int CheckUpdates()
         {
             Updater updater = new Updater("https://downloads.example/version-info", "https://downloads.example/update-files");
-            bool exists = updater.ExistUpdate();
-
-            if (exists)
+            if (updater.ExistUpdate())
             {
                 updater.UpdateFiles();
                 return 1;
@@ -70,9 +67,7 @@ namespace EasyClick_Lite
         {
             ISystem system = factory.CreateSystem();
             
-            int result = system.Start();
-
-            if (result == -1)
+            if (system.Start() == -1)
             {
                 system.Dispose();
                 return;

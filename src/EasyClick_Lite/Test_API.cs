@@ -76,14 +76,14 @@ namespace EasyClick_Lite
                     // The rectangle starts at the position rather than being centred on it.
                     if (detectedL) { gEyes.FillEllipse(Brushes.Gray, new Rectangle((int)(leftEyeX * this.pbEyes.Size.Width), (int)(leftEyeY * this.pbEyes.Size.Height), (int)(leftEyeSize * 1000), (int)(leftEyeSize * 1000))); }
                     if (detectedR) { gEyes.FillEllipse(Brushes.Gray, new Rectangle((int)(rightEyeX * this.pbEyes.Size.Width), (int)(rightEyeY * this.pbEyes.Size.Height), (int)(rightEyeSize * 1000), (int)(rightEyeSize * 1000))); }
-                    pbEyes.Image = (Image)DrawAreaEyes;
+                    pbEyes.Image = DrawAreaEyes;
 
                     gPOG.Clear(Color.White);
                     // The gaze point is scaled from the reported resolution to the box; e.g. x 960
                     // of resWidth 1920 in 149 px gives 74. resWidth and resHeight must be
                     // non-zero, or the float division gives infinity or NaN before the int cast.
                     gPOG.FillEllipse(Brushes.Gray, new Rectangle((int)(x / resWidth * this.pbPOG.Size.Width), (int)(y / resHeight * this.pbPOG.Size.Height), 10, 10));
-                    pbPOG.Image = (Image)DrawAreaPOG;
+                    pbPOG.Image = DrawAreaPOG;
                     
                 }
                 else
@@ -215,7 +215,7 @@ namespace EasyClick_Lite
                 gTarget.Clear(Color.White);
                 // The -5 offsets centre the 10-px dot on the target.
                 gTarget.FillEllipse(Brushes.Gray, new Rectangle((int)(pointX / screenWidth * this.pbTarget.Size.Width) - 5, (int)(pointY / screenHeight * this.pbTarget.Size.Height) - 5, 10, 10));
-                pbTarget.Image = (Image)DrawAreaTarget;
+                pbTarget.Image = DrawAreaTarget;
             }
         }
 
@@ -225,15 +225,7 @@ namespace EasyClick_Lite
         /// </summary>
         public bool fun_calibrationPointErrorCallback()
         {
-            DialogResult result = MessageBox.Show("Retry?", "User not found", MessageBoxButtons.RetryCancel);
-            if (result == DialogResult.Retry)
-            {
-                return true;
-            }
-            else
-            {
-                return false;
-            }
+            return MessageBox.Show("Retry?", "User not found", MessageBoxButtons.RetryCancel) == DialogResult.Retry;
         }
 
         public void fun_imageCallback(IntPtr data, int rows, int cols, int channels, long timestamp)
@@ -315,9 +307,8 @@ namespace EasyClick_Lite
 
         void btnIsTrackerPresent_Click(object sender, EventArgs e)
         {
-            bool res = DuoAPI.trackerIsPresent();
             // The leading line break moves the answer to the second line of the box.
-            tbIsTrackerPresent.Text = "\r\n" + ((res == true) ? "True" : "False");
+            tbIsTrackerPresent.Text = "\r\n" + (DuoAPI.trackerIsPresent() ? "True" : "False");
         }
 
         void btnStart_Click(object sender, EventArgs e)
@@ -403,8 +394,7 @@ namespace EasyClick_Lite
 
         void btnIsEnded_Click(object sender, EventArgs e)
         {
-            bool enabled = DuoAPI.isApplicationEnded();
-            tbIsEnded.Text = "\r\n" + ((enabled == true) ? "True" : "False");
+            tbIsEnded.Text = "\r\n" + (DuoAPI.isApplicationEnded() ? "True" : "False");
         }
 
         void btnLedsOn_Click(object sender, EventArgs e)
@@ -419,8 +409,7 @@ namespace EasyClick_Lite
 
         void btnAreLedsOn_Click(object sender, EventArgs e)
         {
-            bool enabled = ObnoVia.DuoAPI.areLedLightsOn();
-            tbAreLedsOn.Text = "\r\n" + ((enabled == true) ? "True" : "False");
+            tbAreLedsOn.Text = "\r\n" + (ObnoVia.DuoAPI.areLedLightsOn() ? "True" : "False");
         }
 
         void btnShowPositioningWindow_Click(object sender, EventArgs e)
@@ -438,8 +427,7 @@ namespace EasyClick_Lite
             // The order must match the cbCalibPoints items "5", "9", "16", since the selected
             // index picks the count.
             int[] points = { 5, 9, 16 };
-            int n = points[cbCalibPoints.SelectedIndex];
-            DuoAPI.startCalibration(n);
+            DuoAPI.startCalibration(points[cbCalibPoints.SelectedIndex]);
             DuoAPI.waitForCalibrationToEnd(1);
         }
 
@@ -463,8 +451,7 @@ namespace EasyClick_Lite
 
         private void btnHWID_Click(object sender, EventArgs e)
         {
-            string hwid = ObnoVia.DuoAPI.getHWNumber();
-            tbHWID.Text = "\r\n" + hwid;
+            tbHWID.Text = "\r\n" + ObnoVia.DuoAPI.getHWNumber();
         }
 
         /// <summary>
