@@ -177,9 +177,9 @@ void mouse_event(uint32_t flags, int dx, int dy, uint32_t data, uintptr_t extra)
     pthread_mutex_lock(&lock);
     Display *d = open_display();
     if (d && (flags & MOUSEEVENTF_LEFTDOWN))
-        XTestFakeButtonEvent(d, 1, True, CurrentTime);
+        XTestFakeButtonEvent(d, Button1, True, CurrentTime);
     if (d && (flags & MOUSEEVENTF_LEFTUP))
-        XTestFakeButtonEvent(d, 1, False, CurrentTime);
+        XTestFakeButtonEvent(d, Button1, False, CurrentTime);
     if (d)
         XFlush(d);
     pthread_mutex_unlock(&lock);

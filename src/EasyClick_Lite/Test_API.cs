@@ -284,8 +284,8 @@ namespace EasyClick_Lite
         {
             cbCalibPoints.SelectedIndex = 0;
             // Setting the index fires SelectedIndexChanged, so eye control mode is sent to DuoAPI
-            // here, before Start. Index 2 is "Any".
-            cbEyeControl.SelectedIndex = 2;
+            // here, before Start.
+            cbEyeControl.SelectedIndex = (int)DuoAPI.CONTROLLING_EYE.CONTROL_ANY;
         }
 
         public void setupDrawArea()
