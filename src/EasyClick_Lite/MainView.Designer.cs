@@ -202,7 +202,7 @@ namespace EasyClick_Lite {
             this.bt_exit.TextAlign = System.Drawing.ContentAlignment.BottomCenter;
             this.bt_exit.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageAboveText;
             this.bt_exit.UseVisualStyleBackColor = false;
-            this.bt_exit.Click += new System.EventHandler(this.bt_close_Click);
+            this.bt_exit.Click += new System.EventHandler(this.bt_exit_Click);
             // 
             // panel1
             // 

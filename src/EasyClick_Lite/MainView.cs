@@ -158,7 +158,7 @@ namespace EasyClick_Lite {
             textRenderManager.SetAllControlsSameTextSize();
         }
 
-        private void bt_close_Click(object sender, EventArgs e) {
+        private void bt_exit_Click(object sender, EventArgs e) {
             if (DialogResult.OK == new DialogAcceptCancel(LanguageManager.LanguageString("St_suretoclose"), Application.ProductName).ShowDialog()) {
                 Application.Exit();
             }
